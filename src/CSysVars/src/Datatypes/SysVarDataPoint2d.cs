@@ -1,0 +1,89 @@
+using System;
+using Autodesk.AutoCAD.Geometry;
+
+namespace CSysVars
+{
+  /// <summary>
+  /// Datenklasse für Systemvariable (Punkt-Datentyp 2d)
+  /// </summary>
+  public class SysVarDataPoint2d : SysVarData
+  {
+    protected Point2d m_valL; // Punkt2d linkes Dokument
+    protected Point2d m_valR; // Punkt2d rechtes Dokument
+
+    public SysVarDataPoint2d(string label, bool ronly, string descr, Point2d valL) : base(label, ronly, descr)
+    {
+      this.m_valL = valL;
+    }
+
+    public SysVarDataPoint2d(string label, bool ronly, Point2d valL) : base(label, ronly)
+    {
+      this.m_valL = valL;
+    }
+
+    /// <summary>
+    /// Wert im linken Dokument
+    /// </summary>
+    public Point2d ValueL
+    {
+      get
+      {
+        return this.m_valL;
+      }
+      set
+      {
+        this.m_valL = value;
+      }
+    }
+
+    /// <summary>
+    /// Wert im rechten Dokument
+    /// </summary>
+    public Point2d ValueR
+    {
+      get
+      {
+        return this.m_valR;
+      }
+      set
+      {
+        this.m_valR = value;
+      }
+    }
+
+    /// <summary>
+    /// String-Representation des Wertes im linken Dokument
+    /// </summary>
+    /// <returns>String-Representation</returns>
+    public override string StrValueL()
+    {
+      return "(" + this.m_valL.X.ToString() + " " + this.m_valL.Y.ToString() + ")";
+    }
+
+    /// <summary>
+    /// String-Representation des Wertes im rechten Dokument
+    /// </summary>
+    /// <returns>String-Representation</returns>
+    public override string StrValueR()
+    {
+      return "(" + this.m_valR.X.ToString() + " " + this.m_valR.Y.ToString() + ")";
+    }
+
+    /// <summary>
+    /// Gibt an ob die im linken und rechten Dokument gespeicherten Werte gleich sind
+    /// </summary>
+    public override bool EqualValues()
+    {
+      return (this.m_valL == this.m_valR);
+    }
+
+    /// <summary>
+    /// Bezeichnung des Datentyps
+    /// </summary>
+    /// <returns>Datentyp-Name</returns>
+    public override string typeStr()
+    {
+      return "Punkt2d";
+    }
+  }
+}

@@ -1,0 +1,89 @@
+using System;
+using Autodesk.AutoCAD.Geometry;
+
+namespace CSysVars
+{
+  /// <summary>
+  /// Datenklasse für Systemvariable (Vektor-Datentyp 3d)
+  /// </summary>
+  public class SysVarDataVector3d : SysVarData
+  {
+    protected Vector3d m_valL; // Vektor3d linkes Dokument
+    protected Vector3d m_valR; // Vektor3d rechtes Dokument
+
+    public SysVarDataVector3d(string label, bool ronly, string descr, Vector3d valL) : base(label, ronly, descr)
+    {
+      this.m_valL = valL;
+    }
+
+    public SysVarDataVector3d(string label, bool ronly, Vector3d valL) : base(label, ronly)
+    {
+      this.m_valL = valL;
+    }
+
+    /// <summary>
+    /// Wert im linken Dokument
+    /// </summary>
+    public Vector3d ValueL
+    {
+      get
+      {
+        return this.m_valL;
+      }
+      set
+      {
+        this.m_valL = value;
+      }
+    }
+
+    /// <summary>
+    /// Wert im rechten Dokument
+    /// </summary>
+    public Vector3d ValueR
+    {
+      get
+      {
+        return this.m_valR;
+      }
+      set
+      {
+        this.m_valR = value;
+      }
+    }
+
+    /// <summary>
+    /// String-Representation des Wertes im linken Dokument
+    /// </summary>
+    /// <returns>String-Representation</returns>
+    public override string StrValueL()
+    {
+      return "(" + this.m_valL.X.ToString() + " " + this.m_valL.Y.ToString() + " " + this.m_valL.Z.ToString() + ")";
+    }
+
+    /// <summary>
+    /// String-Representation des Wertes im rechten Dokument
+    /// </summary>
+    /// <returns>String-Representation</returns>
+    public override string StrValueR()
+    {
+      return "(" + this.m_valR.X.ToString() + " " + this.m_valR.Y.ToString() + " " + this.m_valR.Z.ToString() + ")";
+    }
+
+    /// <summary>
+    /// Gibt an ob die im linken und rechten Dokument gespeicherten Werte gleich sind
+    /// </summary>
+    public override bool EqualValues()
+    {
+      return (this.m_valL == this.m_valR);
+    }
+
+    /// <summary>
+    /// Bezeichnung des Datentyps
+    /// </summary>
+    /// <returns>Datentyp-Name</returns>
+    public override string typeStr()
+    {
+      return "Vektor3d";
+    }
+  }
+}
