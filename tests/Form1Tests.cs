@@ -1,0 +1,194 @@
+// NUnit tests of CSysVars: each job through Form1 as the command CSysVars creates it, on a drawing
+// derived from stubs/Drawing1.dxf; menus are clicked and their dialogs answered as a user would.
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Schema;
+using NUnit.Framework;
+using AcadApplication = Autodesk.AutoCAD.ApplicationServices.Application;
+using CSysVars;
+
+namespace CSysVars.Tests
+{
+    [TestFixture]
+    public class Form1Tests
+    {
+        private string m_dir;
+        private Form1 m_form;
+
+        [SetUp]
+        public void CreateDir()
+        {
+            m_dir = Path.Combine(Path.GetTempPath(), "CSysVars.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_dir);
+        }
+
+        [TearDown]
+        public void Cleanup()
+        {
+            if (m_form != null)
+                m_form.Dispose();
+            Directory.Delete(m_dir, true);
+        }
+
+        /// <summary>
+        /// stubs/Drawing1.dxf mit geänderten Werten: Paare aus Variablenname und Wert (bei Punkten X)
+        /// </summary>
+        private string Drawing(params string[] changes)
+        {
+            string[] lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Drawing1.dxf"));
+            for (int i = 0; i < changes.Length; i += 2)
+                lines[Array.IndexOf(lines, "$" + changes[i]) + 2] = changes[i + 1];
+            string fileName = Path.Combine(m_dir, "Drawing" + Directory.GetFiles(m_dir).Length + ".dxf");
+            File.WriteAllLines(fileName, lines);
+            return fileName;
+        }
+
+        /// <summary>
+        /// Öffnet die Zeichnung und zeigt das Fenster, das der Befehl CSysVars erzeugt
+        /// </summary>
+        private Form1 Open(params string[] changes)
+        {
+            if (m_form != null)
+                m_form.Dispose();
+            AcadApplication.DocumentManager.Open(Drawing(changes));
+            m_form = new Form1();
+            m_form.Show();
+            return m_form;
+        }
+
+        private object Field(string name)
+        {
+            return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_form);
+        }
+
+        private ListView List
+        {
+            get { return (ListView)Field("lv"); }
+        }
+
+        private ListViewItem Row(string label)
+        {
+            foreach (ListViewItem item in List.Items)
+                if (item.Text == label)
+                    return item;
+            return null;
+        }
+
+        private ArrayList RedRows()
+        {
+            ArrayList labels = new ArrayList();
+            foreach (ListViewItem item in List.Items)
+                if (item.ForeColor == Color.Red)
+                    labels.Add(item.Text);
+            return labels;
+        }
+
+        /// <summary>
+        /// Klickt den Menüpunkt und beantwortet die Dialoge, die sich öffnen, wie ein Benutzer:
+        /// im Dateidialog den Dateinamen eintragen und den Knopf drücken, Meldungen mit OK schließen.
+        /// </summary>
+        /// <returns>der Text der Meldungen</returns>
+        private string Click(string menuItem, string fileName, string button)
+        {
+            string messages = "";
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                FormCollection forms = Application.OpenForms;
+                Form dialog = forms[forms.Count - 1];
+                if (dialog == m_form)
+                    return;
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                    messages += text.GetValue(dialog);
+                foreach (Control control in dialog.Controls)
+                    if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        control.Text = fileName;
+                foreach (Control control in dialog.Controls)
+                    if (control is Button && (text != null || control.Text == button))
+                    {
+                        ((Button)control).PerformClick();
+                        break;
+                    }
+            };
+            timer.Start();
+            try
+            {
+                ((MenuItem)Field(menuItem)).PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        private string Save(string name)
+        {
+            string fileName = Path.Combine(m_dir, name);
+            Click("m_menuFileSave", fileName, "Save");
+            return fileName;
+        }
+
+        [Test]
+        public void CommandListsTheDrawingsVariables()
+        {
+            Open("ANGBASE", "0.5", "ORTHOMODE", "1", "LUPREC", "2", "CLAYER", "Mauer", "INSBASE", "10.0", "TEXTSTYLE", "Norm");
+            Assert.AreEqual("CSysVars - " + Path.Combine(m_dir, "Drawing0.dxf"), m_form.Text);
+            Assert.AreEqual(new string[] { "ANGBASE", "0.5", "", "Fließkommazahl", "Setzt den Basiswinkel bezogen auf das aktuelle BKS auf 0" },
+                new string[] { Row("ANGBASE").SubItems[0].Text, Row("ANGBASE").SubItems[1].Text, Row("ANGBASE").SubItems[2].Text, Row("ANGBASE").SubItems[3].Text, Row("ANGBASE").SubItems[4].Text });
+            Assert.AreEqual("True", Row("ORTHOMODE").SubItems[1].Text);
+            Assert.AreEqual("2", Row("LUPREC").SubItems[1].Text);
+            Assert.AreEqual("\"Mauer\"", Row("CLAYER").SubItems[1].Text);
+            Assert.AreEqual("(10 0 0)", Row("INSBASE").SubItems[1].Text);
+            Assert.AreEqual("\"Norm\"", Row("TEXTSTYLE").SubItems[1].Text);
+        }
+
+        [Test]
+        public void KeineBemassungsvariablenHidesAndShowsTheDimRows()
+        {
+            Open();
+            int all = List.Items.Count;
+            ((MenuItem)Field("m_menuViewNodims")).PerformClick();
+            Assert.IsTrue(((MenuItem)Field("m_menuViewNodims")).Checked);
+            foreach (ListViewItem item in List.Items)
+                StringAssert.DoesNotStartWith("DIM", item.Text);
+            Assert.IsNotNull(Row("DISPSILH"));
+            ((MenuItem)Field("m_menuViewNodims")).PerformClick();
+            Assert.IsFalse(((MenuItem)Field("m_menuViewNodims")).Checked);
+            Assert.AreEqual(all, List.Items.Count);
+        }
+
+        [Test]
+        public void SelectingRowsShowsTheDescriptionOrTheirNumber()
+        {
+            Open();
+            List.Items[1].Selected = true;
+            Assert.AreEqual("Stellt die Richtung positiver Winkel ein (0 = GUZ, 1 = UZ)", ((StatusBar)Field("statusBar")).Text);
+            List.Items[2].Selected = true;
+            Assert.AreEqual("2 Elemente gewählt", ((StatusBar)Field("statusBar")).Text);
+        }
+
+        [Test, Timeout(60000)]
+        public void BeendenClosesTheWindowAndEndsTheCommand()
+        {
+            AcadApplication.DocumentManager.Open(Drawing());
+            Timer timer = new Timer();
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                m_form = (Form1)Application.OpenForms[0];
+                ((MenuItem)Field("m_menuFileQuit")).PerformClick();
+            };
+            timer.Start();
+            App.CSysVars();
+            Assert.IsFalse(m_form.Visible);
+        }
+    }
+}
