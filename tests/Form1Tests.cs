@@ -175,6 +175,36 @@ namespace CSysVars.Tests
             Assert.AreEqual("2 Elemente gewählt", ((StatusBar)Field("statusBar")).Text);
         }
 
+        [Test]
+        public void SpeichernWritesTheVariables()
+        {
+            Open("ANGBASE", "0.5", "ORTHOMODE", "1", "LUPREC", "2", "CLAYER", "Mauer", "INSBASE", "10.0");
+            XmlDocument saved = new XmlDocument();
+            saved.Load(Save("saved.xml"));
+            Assert.AreEqual("SetOfVariables", saved.DocumentElement.Name);
+            Assert.AreEqual(((ArrayList)Field("m_sysVars")).Count, saved.DocumentElement.ChildNodes.Count);
+            string[] expected = { "ANGBASE", "Fließkommazahl", "0.5", "ORTHOMODE", "Boolean", "True", "LUPREC", "Ganzzahl", "2",
+                "CLAYER", "Zeichenkette", "Mauer", "INSBASE", "Punkt3d", "(10 0 0)" };
+            for (int i = 0; i < expected.Length; i += 3)
+            {
+                XmlElement variable = saved.DocumentElement[expected[i]];
+                Assert.AreEqual(expected[i + 1], variable.GetAttribute("datatype"));
+                Assert.AreEqual(expected[i + 2], variable.InnerText);
+            }
+        }
+
+        [Test]
+        public void AbbrechenInADialogLeavesTheWindowAsItWas()
+        {
+            Open();
+            Click("m_menuFileSave", Path.Combine(m_dir, "saved.xml"), "Cancel");
+            Click("m_menuFileSaveXSD", Path.Combine(m_dir, "schema.xsd"), "Cancel");
+            Click("m_menuFileLoad", Path.Combine(m_dir, "Drawing0.dxf"), "Cancel");
+            Assert.AreEqual(1, Directory.GetFiles(m_dir).Length);
+            Assert.IsFalse((bool)Field("m_compareLoaded"));
+            Assert.AreEqual(((ArrayList)Field("m_sysVars")).Count, List.Items.Count);
+        }
+
         [Test, Timeout(60000)]
         public void BeendenClosesTheWindowAndEndsTheCommand()
         {

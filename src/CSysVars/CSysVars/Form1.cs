@@ -696,11 +696,11 @@ namespace CSysVars
             saveFileDialog1.FilterIndex = 0;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                Form.ActiveForm.Refresh();
+                this.Refresh();
                 XmlUtils.saveAsXml(saveFileDialog1.FileName, m_sysVars);
             }
             else
-                Form.ActiveForm.Refresh();
+                this.Refresh();
         }
 
         private void menuFileLoad_Click(object sender, System.EventArgs e)
@@ -712,7 +712,7 @@ namespace CSysVars
         openFileDialog1.FilterIndex = 0;
         if (openFileDialog1.ShowDialog() == DialogResult.OK)
         {
-            Form.ActiveForm.Refresh();
+            this.Refresh();
             string errorSum = string.Empty;
             if (errorSum == string.Empty)
             {
@@ -727,7 +727,7 @@ namespace CSysVars
                 MessageBox.Show(errorSum);
         }
         else
-            Form.ActiveForm.Refresh();
+            this.Refresh();
         }
         /// <summary>
         /// This method imports the variable values form XML.
@@ -797,14 +797,14 @@ namespace CSysVars
             saveFileDialog1.FilterIndex = 0;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                Form.ActiveForm.Refresh();
+                this.Refresh();
                 XmlDocument doc = new XmlDocument();
                 m_xsdValidationStream.Position = 0;
                 doc.Load(m_xsdValidationStream);
                 doc.Save(saveFileDialog1.FileName);
             }
             else
-                Form.ActiveForm.Refresh();
+                this.Refresh();
         }
     }
 }
