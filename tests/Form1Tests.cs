@@ -136,6 +136,18 @@ namespace CSysVars.Tests
             return fileName;
         }
 
+        /// <summary>
+        /// Speichert die Variablen von Drawing1.dxf und öffnet die Datei auf einer Zeichnung mit drei anderen Werten
+        /// </summary>
+        /// <returns>der Text der Meldungen</returns>
+        private string LoadComparison()
+        {
+            Open();
+            string saved = Save("saved.xml");
+            Open("ANGBASE", "0.5", "LUPREC", "2", "INSBASE", "10.0");
+            return Click("m_menuFileLoad", saved, "Open");
+        }
+
         [Test]
         public void CommandListsTheDrawingsVariables()
         {
@@ -194,6 +206,28 @@ namespace CSysVars.Tests
         }
 
         [Test]
+        public void XsdSpeichernWritesTheSchemaOfTheVariables()
+        {
+            Open();
+            string xsd = Path.Combine(m_dir, "schema.xsd");
+            Click("m_menuFileSaveXSD", xsd, "Save");
+            XmlSchemaSet schemas = new XmlSchemaSet();
+            schemas.Add(null, xsd);
+            schemas.Compile();
+            XmlSchemaElement root = (XmlSchemaElement)schemas.GlobalElements[new XmlQualifiedName("SetOfVariables")];
+            XmlSchemaSequence sequence = (XmlSchemaSequence)((XmlSchemaComplexType)root.ElementSchemaType).Particle;
+            Assert.AreEqual(((ArrayList)Field("m_sysVars")).Count, sequence.Items.Count);
+            Assert.AreEqual("ANGBASE", ((XmlSchemaElement)sequence.Items[0]).Name);
+            Assert.AreEqual("Fließkommazahl", ((XmlSchemaElement)sequence.Items[0]).ElementSchemaType.BaseXmlSchemaType.Name);
+
+            XmlReaderSettings settings = new XmlReaderSettings();
+            settings.ValidationType = ValidationType.Schema;
+            settings.Schemas = schemas;
+            using (XmlReader reader = XmlReader.Create(Save("saved.xml"), settings))
+                while (reader.Read()) { }
+        }
+
+        [Test]
         public void AbbrechenInADialogLeavesTheWindowAsItWas()
         {
             Open();
@@ -203,6 +237,33 @@ namespace CSysVars.Tests
             Assert.AreEqual(1, Directory.GetFiles(m_dir).Length);
             Assert.IsFalse((bool)Field("m_compareLoaded"));
             Assert.AreEqual(((ArrayList)Field("m_sysVars")).Count, List.Items.Count);
+        }
+
+        [Test]
+        public void OeffnenComparesWithAFileSavedFromAnotherDrawing()
+        {
+            Assert.AreEqual("", LoadComparison());
+            Assert.AreEqual("0", Row("ANGBASE").SubItems[2].Text);
+            Assert.AreEqual("(0 0 0)", Row("INSBASE").SubItems[2].Text);
+            Assert.AreEqual("False", Row("ANGDIR").SubItems[2].Text);
+            Assert.AreEqual(new string[] { "ANGBASE", "INSBASE", "LUPREC" }, RedRows().ToArray());
+        }
+
+        [Test]
+        public void OeffnenRefusesAFileThatDoesNotMatchTheSchema()
+        {
+            Open();
+            string saved = Save("saved.xml");
+            string text = File.ReadAllText(saved);
+            File.WriteAllText(saved, text.Replace("<LUPREC datatype=\"Ganzzahl\">4</LUPREC>", ""));
+            StringAssert.Contains("LUPREC", Click("m_menuFileLoad", saved, "Open"));
+            // die zweite Prüfung im selben Fenster wie die erste
+            File.WriteAllText(saved, text.Replace(">4</LUPREC>", ">vier</LUPREC>"));
+            StringAssert.Contains("LUPREC", Click("m_menuFileLoad", saved, "Open"));
+            File.WriteAllText(saved, "kein XML");
+            StringAssert.StartsWith("Error: ", Click("m_menuFileLoad", saved, "Open"));
+            Assert.IsFalse((bool)Field("m_compareLoaded"));
+            Assert.AreEqual("", Row("LUPREC").SubItems[2].Text);
         }
 
         [Test, Timeout(60000)]

@@ -713,7 +713,7 @@ namespace CSysVars
         if (openFileDialog1.ShowDialog() == DialogResult.OK)
         {
             this.Refresh();
-            string errorSum = string.Empty;
+            string errorSum = XmlUtils.Validate(openFileDialog1.FileName, m_xsdValidationStream);
             if (errorSum == string.Empty)
             {
                 XmlDocument xmlDoc = XmlUtils.loadXml(openFileDialog1.FileName);

@@ -69,7 +69,6 @@ namespace CSysVars
      internal static String Validate(string fileName, MemoryStream xsdValidationStream) {
        // Open the file to read from.
        XmlTextReader r = new XmlTextReader(fileName);
-       r.XmlResolver = null;
        // Create the validating reader.
        XmlValidatingReader vr = null;
        ValidationResult = String.Empty;
@@ -87,10 +86,10 @@ namespace CSysVars
        ValidationEventHandler eventHandle = new ValidationEventHandler(ValidationCallback);
        
        try {
+         xsdValidationStream.Position = 0;
          cache.Add(null, new XmlTextReader(xsdValidationStream));
 
          vr = new XmlValidatingReader(r);
-         vr.XmlResolver = null;
          vr.Schemas.Add(cache);
 
          // Set the validation settings.
@@ -101,7 +100,8 @@ namespace CSysVars
          while (vr.Read()) {
          }
        }
-       catch(Exception) {
+       catch(Exception e) {
+         ValidationResult = ValidationResult + "Error: " + e.Message + "\n";
          if (vr != null)
            vr.Close();
        }         
@@ -129,6 +129,16 @@ namespace CSysVars
       return stream;
     }
     
+    private static void writeXsdAttribute(XmlTextWriter textWriter, string name, string fixedValue) {
+      textWriter.WriteStartElement("xs:attribute");
+      textWriter.WriteAttributeString("name", name);
+      textWriter.WriteAttributeString("type", "xs:string");
+      textWriter.WriteAttributeString("use", "required");
+      if (fixedValue != null)
+        textWriter.WriteAttributeString("fixed", fixedValue);
+      textWriter.WriteEndElement();
+    }
+
     internal static void createXsdString(Stream stream, ArrayList values) {
       XmlTextWriter textWriter = new XmlTextWriter(stream, Encoding.UTF8);
 
@@ -141,7 +151,7 @@ namespace CSysVars
       textWriter.WriteAttributeString("elementFormDefault", "qualified");
 
       textWriter.WriteStartElement("xs:element");
-      textWriter.WriteAttributeString("name", "SetOfSysVars");
+      textWriter.WriteAttributeString("name", "SetOfVariables");
       textWriter.WriteAttributeString("type", "Set");
       textWriter.WriteEndElement();
 
@@ -153,13 +163,23 @@ namespace CSysVars
         SysVarData var = (SysVarData)values[i];
         textWriter.WriteStartElement("xs:element");
         textWriter.WriteAttributeString("name", var.Label);
-        textWriter.WriteAttributeString("type", var.typeStr());
         textWriter.WriteAttributeString("minOccurs", "1");
         textWriter.WriteAttributeString("maxOccurs", "1");
+        // Wert vom Typ typeStr() mit Attribut datatype
+        textWriter.WriteStartElement("xs:complexType");
+        textWriter.WriteStartElement("xs:simpleContent");
+        textWriter.WriteStartElement("xs:extension");
+        textWriter.WriteAttributeString("base", var.typeStr());
+        writeXsdAttribute(textWriter, "datatype", var.typeStr());
+        textWriter.WriteEndElement();
+        textWriter.WriteEndElement();
+        textWriter.WriteEndElement();
         textWriter.WriteEndElement();
       }
 
       textWriter.WriteEndElement();
+      writeXsdAttribute(textWriter, "Created-by", null);
+      writeXsdAttribute(textWriter, "Version", null);
       textWriter.WriteEndElement();
 
       // Simple-Types
@@ -196,28 +216,28 @@ namespace CSysVars
       textWriter.WriteEndElement();
 
       textWriter.WriteStartElement("xs:simpleType");
-      textWriter.WriteAttributeString("name", "Punkt3D");
+      textWriter.WriteAttributeString("name", "Punkt3d");
       textWriter.WriteStartElement("xs:restriction");
       textWriter.WriteAttributeString("base", "xs:string");
       textWriter.WriteEndElement();
       textWriter.WriteEndElement();
       
       textWriter.WriteStartElement("xs:simpleType");
-      textWriter.WriteAttributeString("name", "Punkt2D");
+      textWriter.WriteAttributeString("name", "Punkt2d");
       textWriter.WriteStartElement("xs:restriction");
       textWriter.WriteAttributeString("base", "xs:string");
       textWriter.WriteEndElement();
       textWriter.WriteEndElement();
       
       textWriter.WriteStartElement("xs:simpleType");
-      textWriter.WriteAttributeString("name", "Vektor3D");
+      textWriter.WriteAttributeString("name", "Vektor3d");
       textWriter.WriteStartElement("xs:restriction");
       textWriter.WriteAttributeString("base", "xs:string");
       textWriter.WriteEndElement();
       textWriter.WriteEndElement();
       
       textWriter.WriteStartElement("xs:simpleType");
-      textWriter.WriteAttributeString("name", "Vektor2D");
+      textWriter.WriteAttributeString("name", "Vektor2d");
       textWriter.WriteStartElement("xs:restriction");
       textWriter.WriteAttributeString("base", "xs:string");
       textWriter.WriteEndElement();
