@@ -266,6 +266,20 @@ namespace CSysVars.Tests
             Assert.AreEqual("", Row("LUPREC").SubItems[2].Text);
         }
 
+        [Test]
+        public void NurUnterschiedeListsOnlyTheRowsThatDiffer()
+        {
+            LoadComparison();
+            int all = List.Items.Count;
+            ((MenuItem)Field("m_menuViewDiffonly")).PerformClick();
+            Assert.IsTrue(((MenuItem)Field("m_menuViewDiffonly")).Checked);
+            Assert.AreEqual(3, List.Items.Count);
+            Assert.AreEqual(new string[] { "ANGBASE", "INSBASE", "LUPREC" }, RedRows().ToArray());
+            ((MenuItem)Field("m_menuViewDiffonly")).PerformClick();
+            Assert.IsFalse(((MenuItem)Field("m_menuViewDiffonly")).Checked);
+            Assert.AreEqual(all, List.Items.Count);
+        }
+
         [Test, Timeout(60000)]
         public void BeendenClosesTheWindowAndEndsTheCommand()
         {

@@ -123,7 +123,7 @@ namespace CSysVars
             for (int i = 0; i < m_sysVars.Count; i++)
             {
                 data = (SysVarData) m_sysVars[i];
-                if (m_showDimVars || !data.IsDimVar())
+                if ((m_showDimVars || !data.IsDimVar()) && (!m_showOnlyDiffs || !data.EqualValues()))
                 {
                     newItem = new ListViewItem(data.Label);
                     newItem.SubItems.Add(data.StrValueL());
@@ -583,6 +583,7 @@ namespace CSysVars
             // 
             this.m_menuViewDiffonly.Index = 0;
             this.m_menuViewDiffonly.Text = "Nur Unterschiede";
+            this.m_menuViewDiffonly.Click += new System.EventHandler(this.menuViewDiffonly_Click);
             // 
             // m_menuViewNodims
             // 
@@ -787,6 +788,12 @@ namespace CSysVars
         private void menuViewNodims_Click(object sender, System.EventArgs e)
         {
             m_showDimVars = !(m_menuViewNodims.Checked = m_showDimVars);
+            displayData();
+        }
+
+        private void menuViewDiffonly_Click(object sender, System.EventArgs e)
+        {
+            m_showOnlyDiffs = (m_menuViewDiffonly.Checked = !m_showOnlyDiffs);
             displayData();
         }
 
