@@ -10,7 +10,6 @@ using System.Xml;
 using System.Xml.Schema;
 using NUnit.Framework;
 using AcadApplication = Autodesk.AutoCAD.ApplicationServices.Application;
-using CSysVars;
 
 namespace CSysVars.Tests
 {
@@ -32,6 +31,7 @@ namespace CSysVars.Tests
         {
             if (m_form != null)
                 m_form.Dispose();
+            m_form = null;
             Directory.Delete(m_dir, true);
         }
 
@@ -51,19 +51,23 @@ namespace CSysVars.Tests
         /// <summary>
         /// Öffnet die Zeichnung und zeigt das Fenster, das der Befehl CSysVars erzeugt
         /// </summary>
-        private Form1 Open(params string[] changes)
+        private void Open(params string[] changes)
         {
             if (m_form != null)
                 m_form.Dispose();
             AcadApplication.DocumentManager.Open(Drawing(changes));
             m_form = new Form1();
             m_form.Show();
-            return m_form;
         }
 
         private object Field(string name)
         {
             return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_form);
+        }
+
+        private MenuItem Menu(string name)
+        {
+            return (MenuItem)Field(name);
         }
 
         private ListView List
@@ -120,7 +124,7 @@ namespace CSysVars.Tests
             timer.Start();
             try
             {
-                ((MenuItem)Field(menuItem)).PerformClick();
+                Menu(menuItem).PerformClick();
             }
             finally
             {
@@ -167,13 +171,13 @@ namespace CSysVars.Tests
         {
             Open();
             int all = List.Items.Count;
-            ((MenuItem)Field("m_menuViewNodims")).PerformClick();
-            Assert.IsTrue(((MenuItem)Field("m_menuViewNodims")).Checked);
+            Menu("m_menuViewNodims").PerformClick();
+            Assert.IsTrue(Menu("m_menuViewNodims").Checked);
             foreach (ListViewItem item in List.Items)
                 StringAssert.DoesNotStartWith("DIM", item.Text);
             Assert.IsNotNull(Row("DISPSILH"));
-            ((MenuItem)Field("m_menuViewNodims")).PerformClick();
-            Assert.IsFalse(((MenuItem)Field("m_menuViewNodims")).Checked);
+            Menu("m_menuViewNodims").PerformClick();
+            Assert.IsFalse(Menu("m_menuViewNodims").Checked);
             Assert.AreEqual(all, List.Items.Count);
         }
 
@@ -271,12 +275,12 @@ namespace CSysVars.Tests
         {
             LoadComparison();
             int all = List.Items.Count;
-            ((MenuItem)Field("m_menuViewDiffonly")).PerformClick();
-            Assert.IsTrue(((MenuItem)Field("m_menuViewDiffonly")).Checked);
+            Menu("m_menuViewDiffonly").PerformClick();
+            Assert.IsTrue(Menu("m_menuViewDiffonly").Checked);
             Assert.AreEqual(3, List.Items.Count);
             Assert.AreEqual(new string[] { "ANGBASE", "INSBASE", "LUPREC" }, RedRows().ToArray());
-            ((MenuItem)Field("m_menuViewDiffonly")).PerformClick();
-            Assert.IsFalse(((MenuItem)Field("m_menuViewDiffonly")).Checked);
+            Menu("m_menuViewDiffonly").PerformClick();
+            Assert.IsFalse(Menu("m_menuViewDiffonly").Checked);
             Assert.AreEqual(all, List.Items.Count);
         }
 
@@ -289,7 +293,7 @@ namespace CSysVars.Tests
             {
                 timer.Stop();
                 m_form = (Form1)Application.OpenForms[0];
-                ((MenuItem)Field("m_menuFileQuit")).PerformClick();
+                Menu("m_menuFileQuit").PerformClick();
             };
             timer.Start();
             App.CSysVars();
