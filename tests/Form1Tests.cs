@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using System.Xml;
 using System.Xml.Schema;
 using NUnit.Framework;
 using AcadApplication = Autodesk.AutoCAD.ApplicationServices.Application;
+using Thread = System.Threading.Thread;
 
 namespace CSysVars.Tests
 {
@@ -141,14 +143,15 @@ namespace CSysVars.Tests
         }
 
         /// <summary>
-        /// Speichert die Variablen von Drawing1.dxf und öffnet die Datei auf einer Zeichnung mit drei anderen Werten
+        /// Speichert die Variablen einer Zeichnung und öffnet die Datei auf einer Zeichnung mit drei anderen Werten;
+        /// gleich sind in beiden ein Maßtext-Suffix mit &lt;&gt; und ein Punkt mit mehr als 15 Stellen
         /// </summary>
         /// <returns>der Text der Meldungen</returns>
         private string LoadComparison()
         {
-            Open();
+            Open("DIMPOST", "<> mm", "EXTMAX", "1234.56789012345678");
             string saved = Save("saved.xml");
-            Open("ANGBASE", "0.5", "LUPREC", "2", "INSBASE", "10.0");
+            Open("DIMPOST", "<> mm", "EXTMAX", "1234.56789012345678", "ANGBASE", "0.5", "LUPREC", "2", "INSBASE", "10.0");
             return Click("m_menuFileLoad", saved, "Open");
         }
 
@@ -246,8 +249,20 @@ namespace CSysVars.Tests
         [Test]
         public void OeffnenComparesWithAFileSavedFromAnotherDrawing()
         {
-            Assert.AreEqual("", LoadComparison());
+            // deutsche Zahlenformate: Komma als Dezimaltrennzeichen
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.AreEqual("", LoadComparison());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.AreEqual("0.5", Row("ANGBASE").SubItems[1].Text);
             Assert.AreEqual("0", Row("ANGBASE").SubItems[2].Text);
+            Assert.AreEqual("\"<> mm\"", Row("DIMPOST").SubItems[2].Text);
             Assert.AreEqual("(0 0 0)", Row("INSBASE").SubItems[2].Text);
             Assert.AreEqual("False", Row("ANGDIR").SubItems[2].Text);
             Assert.AreEqual(new string[] { "ANGBASE", "INSBASE", "LUPREC" }, RedRows().ToArray());

@@ -4,6 +4,7 @@ namespace CSysVars
     using System.Collections;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
     using System.Xml;
@@ -746,7 +747,7 @@ namespace CSysVars
                         ((SysVarDataInt) data).ValueR = Convert.ToInt32(val);
                         break;
                     case "Fließkommazahl":
-                        ((SysVarDataDouble) data).ValueR = Convert.ToDouble(val);
+                        ((SysVarDataDouble) data).ValueR = Convert.ToDouble(val, CultureInfo.InvariantCulture);
                         break;
                     case "Zeichenkette":
                         ((SysVarDataString) data).ValueR = val;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace CSysVars
 {
@@ -56,7 +57,7 @@ namespace CSysVars
     /// <returns>String-Representation</returns>
     public override string StrValueL()
     {
-      return this.m_valL.ToString();
+      return this.m_valL.ToString(CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -65,7 +66,7 @@ namespace CSysVars
     /// <returns>String-Representation</returns>
     public override string StrValueR()
     {
-      return this.m_valR.ToString();
+      return this.m_valR.ToString(CultureInfo.InvariantCulture);
     }
 
     /// <summary>

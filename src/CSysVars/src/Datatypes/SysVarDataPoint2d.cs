@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Autodesk.AutoCAD.Geometry;
 
 namespace CSysVars
@@ -57,7 +58,7 @@ namespace CSysVars
     /// <returns>String-Representation</returns>
     public override string StrValueL()
     {
-      return "(" + this.m_valL.X.ToString() + " " + this.m_valL.Y.ToString() + ")";
+      return "(" + this.m_valL.X.ToString(CultureInfo.InvariantCulture) + " " + this.m_valL.Y.ToString(CultureInfo.InvariantCulture) + ")";
     }
 
     /// <summary>
@@ -66,7 +67,7 @@ namespace CSysVars
     /// <returns>String-Representation</returns>
     public override string StrValueR()
     {
-      return "(" + this.m_valR.X.ToString() + " " + this.m_valR.Y.ToString() + ")";
+      return "(" + this.m_valR.X.ToString(CultureInfo.InvariantCulture) + " " + this.m_valR.Y.ToString(CultureInfo.InvariantCulture) + ")";
     }
 
     /// <summary>
@@ -74,7 +75,7 @@ namespace CSysVars
     /// </summary>
     public override bool EqualValues()
     {
-      return (this.m_valL == this.m_valR);
+      return (this.StrValueL() == this.StrValueR());
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 
@@ -48,7 +49,7 @@ namespace CSysVars
       //Punkt-Komponenten in einzelne Variablen umwandeln
       char[] splitChar = {' '};
       string[] splitArray = str.Split(splitChar, 3);
-      return new Point3d(Convert.ToDouble(splitArray[0]), Convert.ToDouble(splitArray[1]), Convert.ToDouble(splitArray[2]));
+      return new Point3d(Convert.ToDouble(splitArray[0], CultureInfo.InvariantCulture), Convert.ToDouble(splitArray[1], CultureInfo.InvariantCulture), Convert.ToDouble(splitArray[2], CultureInfo.InvariantCulture));
     }
 
     /// <summary>
@@ -64,7 +65,7 @@ namespace CSysVars
       //Punkt-Komponenten in einzelne Variablen umwandeln
       char[] splitChar = {' '};
       string[] splitArray = str.Split(splitChar, 2);
-      return new Point2d(Convert.ToDouble(splitArray[0]), Convert.ToDouble(splitArray[1]));
+      return new Point2d(Convert.ToDouble(splitArray[0], CultureInfo.InvariantCulture), Convert.ToDouble(splitArray[1], CultureInfo.InvariantCulture));
     }
     
     /// <summary>
@@ -80,7 +81,7 @@ namespace CSysVars
       //Vektor-Komponenten in einzelne Variablen umwandeln
       char[] splitChar = {' '};
       string[] splitArray = str.Split(splitChar, 3);
-      return new Vector3d(Convert.ToDouble(splitArray[0]), Convert.ToDouble(splitArray[1]), Convert.ToDouble(splitArray[2]));
+      return new Vector3d(Convert.ToDouble(splitArray[0], CultureInfo.InvariantCulture), Convert.ToDouble(splitArray[1], CultureInfo.InvariantCulture), Convert.ToDouble(splitArray[2], CultureInfo.InvariantCulture));
     }
 
     /// <summary>
@@ -96,7 +97,7 @@ namespace CSysVars
       //Vektor-Komponenten in einzelne Variablen umwandeln
       char[] splitChar = {' '};
       string[] splitArray = str.Split(splitChar, 2);
-      return new Vector2d(Convert.ToDouble(splitArray[0]), Convert.ToDouble(splitArray[1]));
+      return new Vector2d(Convert.ToDouble(splitArray[0], CultureInfo.InvariantCulture), Convert.ToDouble(splitArray[1], CultureInfo.InvariantCulture));
     }
     
   }

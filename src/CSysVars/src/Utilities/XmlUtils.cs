@@ -29,7 +29,7 @@ namespace CSysVars
         textWriter.WriteAttributeString("datatype", var.typeStr());
         
         if (var.typeStr() == "Zeichenkette")
-          textWriter.WriteRaw(((SysVarDataString)var).UnquotedStrValueL());
+          textWriter.WriteString(((SysVarDataString)var).UnquotedStrValueL());
         else
           textWriter.WriteRaw(var.StrValueL());
         
@@ -69,6 +69,7 @@ namespace CSysVars
      internal static String Validate(string fileName, MemoryStream xsdValidationStream) {
        // Open the file to read from.
        XmlTextReader r = new XmlTextReader(fileName);
+       r.DtdProcessing = DtdProcessing.Prohibit;
        // Create the validating reader.
        XmlValidatingReader vr = null;
        ValidationResult = String.Empty;
