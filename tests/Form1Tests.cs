@@ -210,6 +210,8 @@ namespace CSysVars.Tests
                 Assert.AreEqual(expected[i + 1], variable.GetAttribute("datatype"));
                 Assert.AreEqual(expected[i + 2], variable.InnerText);
             }
+            // ein Ordner, in den nicht geschrieben werden kann: eine Meldung statt des Abbruchs
+            StringAssert.StartsWith("Speichern fehlgeschlagen!", Click("m_menuFileSave", "/proc/saved.xml", "Save"));
         }
 
         [Test]
@@ -232,6 +234,7 @@ namespace CSysVars.Tests
             settings.Schemas = schemas;
             using (XmlReader reader = XmlReader.Create(Save("saved.xml"), settings))
                 while (reader.Read()) { }
+            StringAssert.StartsWith("Speichern fehlgeschlagen!", Click("m_menuFileSaveXSD", "/proc/schema.xsd", "Save"));
         }
 
         [Test]

@@ -809,7 +809,14 @@ namespace CSysVars
                 XmlDocument doc = new XmlDocument();
                 m_xsdValidationStream.Position = 0;
                 doc.Load(m_xsdValidationStream);
-                doc.Save(saveFileDialog1.FileName);
+                try
+                {
+                    doc.Save(saveFileDialog1.FileName);
+                }
+                catch(Exception ex)
+                {
+                    MessageBox.Show("Speichern fehlgeschlagen!\n" + ex);
+                }
             }
             else
                 this.Refresh();

@@ -14,7 +14,16 @@ namespace CSysVars
     // XML speichern
     //============================================================================
     internal static void saveAsXml(string fileName, ArrayList values) {
-      XmlTextWriter textWriter = new XmlTextWriter(fileName, Encoding.UTF8);
+      XmlTextWriter textWriter;
+      try
+      {
+        textWriter = new XmlTextWriter(fileName, Encoding.UTF8);
+      }
+      catch(Exception e)
+      {
+        MessageBox.Show("Speichern fehlgeschlagen!\n" + e);
+        return;
+      }
       textWriter.Formatting = Formatting.Indented;
       textWriter.Indentation = 2;
       textWriter.WriteStartDocument(true);
