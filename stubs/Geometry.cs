@@ -18,9 +18,6 @@ namespace Autodesk.AutoCAD.Geometry
         {
             m_x = x; m_y = y;
         }
-
-        public static bool operator ==(Point2d a, Point2d b) { return a.m_x == b.m_x && a.m_y == b.m_y; }
-        public static bool operator !=(Point2d a, Point2d b) { return !(a == b); }
     }
 
     public struct Point3d
@@ -40,9 +37,6 @@ namespace Autodesk.AutoCAD.Geometry
         {
             m_x = x; m_y = y; m_z = z;
         }
-
-        public static bool operator ==(Point3d a, Point3d b) { return a.m_x == b.m_x && a.m_y == b.m_y && a.m_z == b.m_z; }
-        public static bool operator !=(Point3d a, Point3d b) { return !(a == b); }
     }
 
     public struct Vector2d
@@ -61,9 +55,6 @@ namespace Autodesk.AutoCAD.Geometry
         {
             m_x = x; m_y = y;
         }
-
-        public static bool operator ==(Vector2d a, Vector2d b) { return a.m_x == b.m_x && a.m_y == b.m_y; }
-        public static bool operator !=(Vector2d a, Vector2d b) { return !(a == b); }
     }
 
     public struct Vector3d
@@ -83,8 +74,5 @@ namespace Autodesk.AutoCAD.Geometry
         {
             m_x = x; m_y = y; m_z = z;
         }
-
-        public static bool operator ==(Vector3d a, Vector3d b) { return a.m_x == b.m_x && a.m_y == b.m_y && a.m_z == b.m_z; }
-        public static bool operator !=(Vector3d a, Vector3d b) { return !(a == b); }
     }
 }
