@@ -150,7 +150,6 @@ namespace CSysVars
             double doubleVal = 0;
             Point2d point2dVal = new Point2d(0, 0);
             Point3d point3dVal = new Point3d(0, 0, 0);
-            Vector2d vec2dVal = new Vector2d(0, 0);
             Vector3d vec3dVal = new Vector3d(0, 0, 0);
 
             m_sysVars.Add(new SysVarDataDouble("ANGBASE", false, "Setzt den Basiswinkel bezogen auf das aktuelle BKS auf 0", m_db.Angbase));
@@ -254,7 +253,7 @@ namespace CSysVars
             m_sysVars.Add(new SysVarDataBool("DIMUPT", false, "Steuert die Optionen für vom Benutzer positionierten Text", m_db.Dimupt));
             m_sysVars.Add(new SysVarDataInt("DIMZIN", false, "Steuert die Unterdrückung von Nullen im Primäreinheitenwert", m_db.Dimzin));
             m_sysVars.Add(new SysVarDataBool("DISPSILH", false, "Steuert im Drahtmodellmodus die Anzeige von Umrisskurven und Netzen von Volumenkörpern", m_db.DispSilh));
-            m_sysVars.Add(new SysVarDataInt("DRAWORDERCTL", false, "Steuert die Zeichnungsreihenfolge-Funktionalität", (int) m_db.DrawOrderCtl));
+            m_sysVars.Add(new SysVarDataInt("DRAWORDERCTL", false, "Steuert die Zeichnungsreihenfolge-Funktionalität", m_db.DrawOrderCtl));
             InteropUtils.GetSysVar("DWGCODEPAGE", ref strVal);
             m_sysVars.Add(new SysVarDataString("DWGCODEPAGE", true, "Speichert denselben Wert wie SYSCODEPAGE (aus Kompatibilitätsgründen)", strVal));
             m_sysVars.Add(new SysVarDataDouble("ELEVATION", false, "Speichert die aktuelle Erhebung relativ zum aktuellen BKS", m_db.Elevation));

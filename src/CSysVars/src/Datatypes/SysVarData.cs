@@ -8,7 +8,7 @@ namespace CSysVars
   /// </summary>
   public abstract class SysVarData
   {
-    protected double m_epsilon = -1000000000000; //Epsilon für Fließkommazahlen Vergleich
+    protected double m_epsilon = 1e-12; //Epsilon für Fließkommazahlen Vergleich
 
     private string m_label;       //Name der Variable
     private string m_descr;       //Beschreibung
