@@ -1,5 +1,5 @@
-// NUnit tests of CSysVars: each job through Form1 as the command CSysVars creates it, on a drawing
-// derived from stubs/Drawing1.dxf; menus are clicked and their dialogs answered as a user would.
+// NUnit tests of CSysVars: the command and its window, through Form1 as the command creates it,
+// on a drawing derived from stubs/Drawing1.dxf; menus are clicked and their dialogs answered as a user would.
 using System;
 using System.Collections;
 using System.Drawing;
