@@ -15,6 +15,7 @@ namespace CSysVars
         {
             Form1 F = new Form1();
             F.ShowDialog();
+            F.Dispose();
             return;
         }
     }

@@ -316,6 +316,7 @@ namespace CSysVars.Tests
             timer.Start();
             App.CSysVars();
             Assert.IsFalse(m_form.Visible);
+            Assert.IsTrue(m_form.IsDisposed);
         }
     }
 }
